@@ -57,7 +57,7 @@ namespace MovieMaker.RatioService.Converter
             double nWidth;
             double nHeight;
             // Fits by the smaller scale so the whole image stays inside viewSize. For example,
-            // 800x450 in a 1000x1000 view gives 1000x563.
+            // 800x450 in a 1000x1000 view gives 1000x562.
             if (wScale > hScale)
             {
                 //取小,height呈現方式
