@@ -27,20 +27,20 @@ namespace MovieMaker.RatioService.Converter
         public Point CalcAnimationUIBasicScale(Size originalSize, Size ratioRect)
         {
             //1920*1080
-            var rt = _resolutionConverter.ConvertResolution(new Size(BasicWidth, BasicHeight), ratioRect);
+            var ratioResolution = _resolutionConverter.ConvertResolution(new Size(BasicWidth, BasicHeight), ratioRect);
 
             // The scale is taken from the width only and applied to both sides, so the aspect of
             // originalSize is kept.
-            var curWidthScale = rt.Width / BasicWidth;
+            var curWidthScale = ratioResolution.Width / BasicWidth;
             var newSize = new Size(originalSize.Width * curWidthScale, originalSize.Height * curWidthScale);
 
             //當前預設大小
-            var defaultS = newSize.Width / rt.Width;
-            var defaultH = newSize.Height / rt.Height;
+            var defaultW = newSize.Width / ratioResolution.Width;
+            var defaultH = newSize.Height / ratioResolution.Height;
 
             // The result is the element's share of the converted frame per axis, rounded to 4
             // decimals.
-            return new Point(ConverterRound(defaultS), ConverterRound(defaultH));
+            return new Point(ConverterRound(defaultW), ConverterRound(defaultH));
         }
 
         /// <summary>
