@@ -96,8 +96,6 @@ namespace MovieMaker.RatioService.Converter
             double newWidth = width;
             double newHeight;
             int offset = 0;
-            int dH;
-            int dW;
 
             do
             {
@@ -110,11 +108,9 @@ namespace MovieMaker.RatioService.Converter
                 newHeight = (newWidth * ratioY) / ratioX;
                 offset = 1;
                 //fix high is zero
-            } while (newHeight > 0 && newWidth > 0 && (newHeight > height || !int.TryParse(newHeight.ToString(), out dH)));
+            } while (newHeight > 0 && newWidth > 0 && (newHeight > height || !int.TryParse(newHeight.ToString(), out _)));
 
-            dW = (int)newWidth;
-            dH = (int)newHeight;
-            return new Int32Rect(0, 0, dW, dH);
+            return new Int32Rect(0, 0, (int)newWidth, (int)newHeight);
         }
 
 
